@@ -285,4 +285,30 @@ namespace Book.SOLRALIX.Server
             return ((byte[])(results[0]));
         }
     }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://bookshelf.example/")]
+    public partial class Book
+    {
+        /// <remarks/>
+        public string BookName { get; set; }
+
+        /// <remarks/>
+        public string BookSize { get; set; }
+
+        /// <remarks/>
+        public string BookNote { get; set; }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://bookshelf.example/")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://bookshelf.example/", IsNullable = false)]
+    public partial class MySoapHeader : System.Web.Services.Protocols.SoapHeader
+    {
+        /// <remarks/>
+        public string UserID { get; set; }
+
+        /// <remarks/>
+        public string PassWord { get; set; }
+    }
 }

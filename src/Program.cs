@@ -1,0 +1,11 @@
+using MeizuSDK.Core;
+namespace Book
+{
+    static class Program
+    {
+        internal static void Main()
+        {
+            Application.Run(new MainWindow());
+        }
+    }
+}
