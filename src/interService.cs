@@ -49,6 +49,11 @@ namespace Book
 
         public void init()
         {
+            //是3G上网则需要定义代理
+            if (Networking.Status == NetworkingStatus.CDMA)
+            {
+                service.Proxy = new System.Net.WebProxy("10.0.0.172", 80);
+            }
             if (Networking.Status == NetworkingStatus.Gprs)
             {
                 if (Networking.GprsConnect())
@@ -81,14 +86,6 @@ namespace Book
                 {
                     //连接不上服务器？
                     IsOK = false;
-                }
-            }
-            //是3G上网则需要定义代理
-            if (IsOK)
-            {
-                if (Networking.Status == NetworkingStatus.CDMA)
-                {
-                    service.Proxy = new System.Net.WebProxy("10.0.0.172", 80);
                 }
             }
         }
