@@ -39,7 +39,16 @@ namespace Book
                 WaitDialog.Begin(this);
                 OperService os = new OperService();
 
-                bookmode = os.GetBook(BookID);
+                try
+                {
+                    bookmode = os.GetBook(BookID);
+                }
+                catch (Exception ep)
+                {
+                    WaitDialog.End();
+                    MessageBox.Show(ep.Message);
+                    return;
+                }
                 if (bookmode == null)
                 {
                     MessageBox.Show("服务器中没有此书！");
@@ -64,11 +73,11 @@ namespace Book
                 case ToolBarButtonIndex.Two:
                     WaitDialog.Begin(this);
                     OperService os = new OperService();
-                    string bupath = os.GetBookDownPath(BookID).ToLower().Replace("book.bookshelf.example", "down.bookshelf.example");
-                    if (!string.IsNullOrEmpty(bupath))
+                    string bupath = (os.GetBookDownPath(BookID) ?? "").ToLower().Replace("book.bookshelf.example", "down.bookshelf.example");
+                    if (bookmode != null && !string.IsNullOrEmpty(bupath))
                     {
                         string exter = bupath.Substring(bupath.LastIndexOf("."), 4);
-                        string args = "-n " + bupath + " -f " + bookmode.BookName + exter;
+                        string args = "-n " + bupath + " -f \"" + bookmode.BookName + exter + "\"";
                         if (Networking.Status == NetworkingStatus.Gprs)
                         {
                             if (!Networking.GprsConnect())

@@ -47,6 +47,26 @@ namespace Book.Tests
                 Assert.Equal("一百零八将聚义梁山。\r\n共一百二十回。", content.tb_content.Text);
                 Assert.Equal("DownloadMgr.exe -n http://down.bookshelf.example/down/shuihu.txt -f 水浒传.txt", Ui.NextCall(() => Ui.Click(content, "下载")));
             }
+            using (BookContent spaced = new BookContent { BookID = 3 })
+            {
+                spaced.Show();
+                Assert.Equal("DownloadMgr.exe -n http://down.bookshelf.example/down/xinghai.txt -f \"星海 远航.txt\"", Ui.NextCall(() => Ui.Click(spaced, "下载")));
+            }
+        }
+
+        [Fact]
+        public void BookWithNoDownloadPathOrThatTheServiceFailsOnDownloadsNothing()
+        {
+            using (BookContent noPath = new BookContent { BookID = 4 })
+            {
+                noPath.Show();
+                Ui.Click(noPath, "下载");
+            }
+            using (BookContent failed = new BookContent { BookID = 5 })
+            {
+                Assert.NotEmpty(Ui.Message(failed.Show));
+                Ui.Click(failed, "下载");
+            }
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace BookServiceStub
         public string GetBookDownPath(int id)
         {
             DataRow row = Find(id);
-            return row == null ? "" : (string)row["DownPath"];
+            return row == null ? "" : row["DownPath"] as string;
         }
 
         /// <summary>The books that the where-clause selects.</summary>
