@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 using MeizuSDK.Presentation;
 using MeizuSDK.Core;
 namespace Book
@@ -57,7 +58,7 @@ namespace Book
                 {
                     this.hb.Text = bookmode.BookName;
                     this.lab_size.Text += bookmode.BookSize;
-                    this.tb_content.Text =bookmode.BookNote.ToLower().Replace("<br>", "\r\n").Replace("<br/>", "\r\n");
+                    this.tb_content.Text =Regex.Replace(bookmode.BookNote, "<br/?>", "\r\n", RegexOptions.IgnoreCase);
                 }
                 WaitDialog.End();
             }
