@@ -8,7 +8,7 @@ namespace Book
     class BookContent:WindowBase
     {
         public int BookID = 0;
-        private Book.SOLRALIX.Server.Book bookmode;
+        private Book.SOLRALIX.Server.Book book;
         private HeadingBar hb = new HeadingBar();
         public MultilineTextBox tb_content = new MultilineTextBox();
         private Label lab_size = new Label();
@@ -42,7 +42,7 @@ namespace Book
 
                 try
                 {
-                    bookmode = os.GetBook(BookID);
+                    book = os.GetBook(BookID);
                 }
                 catch (Exception ep)
                 {
@@ -50,15 +50,15 @@ namespace Book
                     MessageBox.Show(ep.Message);
                     return;
                 }
-                if (bookmode == null)
+                if (book == null)
                 {
                     MessageBox.Show("服务器中没有此书！");
                 }
                 else
                 {
-                    this.hb.Text = bookmode.BookName;
-                    this.lab_size.Text += bookmode.BookSize;
-                    this.tb_content.Text =Regex.Replace(bookmode.BookNote, "<br/?>", "\r\n", RegexOptions.IgnoreCase);
+                    this.hb.Text = book.BookName;
+                    this.lab_size.Text += book.BookSize;
+                    this.tb_content.Text =Regex.Replace(book.BookNote, "<br/?>", "\r\n", RegexOptions.IgnoreCase);
                 }
                 WaitDialog.End();
             }
@@ -74,11 +74,11 @@ namespace Book
                 case ToolBarButtonIndex.Two:
                     WaitDialog.Begin(this);
                     OperService os = new OperService();
-                    string bupath = (os.GetBookDownPath(BookID) ?? "").ToLower().Replace("book.bookshelf.example", "down.bookshelf.example");
-                    if (bookmode != null && !string.IsNullOrEmpty(bupath))
+                    string downPath = (os.GetBookDownPath(BookID) ?? "").ToLower().Replace("book.bookshelf.example", "down.bookshelf.example");
+                    if (book != null && !string.IsNullOrEmpty(downPath))
                     {
-                        string exter = bupath.Substring(bupath.LastIndexOf("."), 4);
-                        string args = "-n " + bupath + " -f \"" + bookmode.BookName + exter + "\"";
+                        string extension = downPath.Substring(downPath.LastIndexOf("."), 4);
+                        string args = "-n " + downPath + " -f \"" + book.BookName + extension + "\"";
                         if (Networking.Status == NetworkingStatus.Gprs)
                         {
                             if (!Networking.GprsConnect())
