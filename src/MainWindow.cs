@@ -29,14 +29,14 @@ namespace Book
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            MultithreadInitControls();
+            InitControls();
 
           
         }
         /// <summary>
         /// Инициализация элементов
         /// </summary>
-        private void MultithreadInitControls()
+        private void InitControls()
         {
             this.toolbar.SetTextButton(ToolBarButtonIndex.One, true, true, "退出");
             this.toolbar.SetTextButton(ToolBarButtonIndex.Three, true, true, "关闭输入法");
