@@ -57,16 +57,19 @@ namespace Book.Tests
         [Fact]
         public void BookWithNoDownloadPathOrThatTheServiceFailsOnDownloadsNothing()
         {
-            using (BookContent noPath = new BookContent { BookID = 4 })
+            Assert.Null(Ui.NextCall(() =>
             {
-                noPath.Show();
-                Ui.Click(noPath, "下载");
-            }
-            using (BookContent failed = new BookContent { BookID = 5 })
-            {
-                Assert.NotEmpty(Ui.Message(failed.Show));
-                Ui.Click(failed, "下载");
-            }
+                using (BookContent noPath = new BookContent { BookID = 4 })
+                {
+                    noPath.Show();
+                    Ui.Click(noPath, "下载");
+                }
+                using (BookContent failed = new BookContent { BookID = 5 })
+                {
+                    Assert.NotEmpty(Ui.Message(failed.Show));
+                    Ui.Click(failed, "下载");
+                }
+            }));
         }
 
         [Fact]
